@@ -1,0 +1,9 @@
+namespace IXRIRIX.Common.Localization
+{
+    public interface ITranslation
+    {
+        Language Language { get; }
+
+        string Translate(string text);
+    }
+}
