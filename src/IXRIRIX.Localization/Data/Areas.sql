@@ -1,0 +1,13 @@
+CREATE TABLE Country (ID INTEGER PRIMARY KEY, Code TEXT, Name TEXT, Duplicate INTEGER, LocalName TEXT, TimeZoneId INTEGER, TimeZoneId2 INTEGER, InternationalAccess TEXT, StdAccess TEXT, Format TEXT, RemainderMin INTEGER, RemainderMax INTEGER, CountryCode TEXT, LanguageCode TEXT);
+CREATE TABLE Area (ID INTEGER PRIMARY KEY, CountryId INTEGER, Code TEXT, Name TEXT, Digits INTEGER, DialingRule TEXT, OverlayCode TEXT, Mobile INTEGER, NonGeographic INTEGER, Latitude REAL, Longitude REAL);
+CREATE TABLE Special (ID INTEGER PRIMARY KEY, CountryId INTEGER, Code TEXT, Name TEXT, Format TEXT);
+INSERT INTO Country VALUES (1, '44', 'United Kingdom', 0, 'United Kingdom', 1, 0, '00', '0', 'N', 9, 10, 'GB', 'en');
+INSERT INTO Country VALUES (2, '1', 'United States', 0, 'United States', 2, 0, '011', '1', 'N', 10, 10, 'US', 'en');
+INSERT INTO Country VALUES (3, '380', 'Ukraine', 0, 'Україна', 3, 0, '00', '0', 'N', 9, 9, 'UA', 'uk');
+INSERT INTO Area VALUES (1, 1, '4420', 'London', 8, '', '', 0, 0, 51.5074, -0.1278);
+INSERT INTO Area VALUES (2, 1, '44161', 'Manchester', 7, '', '', 0, 0, 53.4808, -2.2426);
+INSERT INTO Area VALUES (3, 1, '447', 'Mobile', 9, '', '', 1, 0, 0, 0);
+INSERT INTO Area VALUES (4, 2, '1212', 'New York', 7, '', '', 0, 0, 40.7128, -74.006);
+INSERT INTO Area VALUES (5, 3, '38044', 'Kyiv', 7, '', '', 0, 0, 50.4501, 30.5234);
+INSERT INTO Special VALUES (1, 1, '44999', 'Emergency', 'N');
+INSERT INTO Special VALUES (2, 2, '1911', 'Emergency', 'N');
