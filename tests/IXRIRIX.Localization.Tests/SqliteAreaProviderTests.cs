@@ -17,6 +17,7 @@ namespace IXRIRIX.Localization.Tests
         [InlineData("999", true, "44999", int.MinValue, "Emergency", "", "United Kingdom")]
         [InlineData("+44 (0)161 496 0000", false, "441614960000", 2, "Manchester", "161", "United Kingdom")]
         [InlineData("+44 1632 960000", false, "44 1632 960000", 0, "United Kingdom", "", "United Kingdom")]
+        [InlineData("+44", false, "44", 0, "United Kingdom", "", "United Kingdom")]
         public void CreateNumber_ResolvesTheDialledNumber(string tel, bool fromLondon, string expectedNumber, int areaId, string areaName, string areaCode, string countryName)
         {
             var number = provider.CreateNumber(tel, fromLondon ? provider.FindAreaById(1) : null);
