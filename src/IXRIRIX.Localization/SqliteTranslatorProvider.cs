@@ -42,8 +42,8 @@ namespace IXRIRIX.Localization
 
         public ITranslation GetTranslator(Language lang, TranslatorKind translatorKind)
         {
-            string db;
-            if (!Language2DbMap.TryGetValue(lang, out db))
+            string column;
+            if (!Language2DbMap.TryGetValue(lang, out column))
             {
                 throw new NotSupportedException(string.Format("{0} is not supported!", lang));
             }
@@ -54,9 +54,9 @@ namespace IXRIRIX.Localization
                 throw new NotSupportedException(string.Format("{0} is not supported!", translatorKind));
             }
 
-            var phrasesNodes = this.LanguagesDatabase.SelectAsDictionaryRowFrom(table, db);
+            var rows = this.LanguagesDatabase.SelectAsDictionaryRowFrom(table, column);
 
-            var dict = phrasesNodes.ToSafeDictionary(
+            var dict = rows.ToSafeDictionary(
                     kp => TranslationInfo.Invariant(kp.Id).PreparedString, 
                 enumerable => enumerable.First().Translation?.Trim());
 

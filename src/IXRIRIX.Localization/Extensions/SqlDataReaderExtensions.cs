@@ -19,16 +19,16 @@ namespace IXRIRIX.Localization.Extensions
         {
             T obj = new T();
 
-            var DictOfproperties = obj.GetType().GetProperties().ToDictionary(d => d.Name);
+            var properties = obj.GetType().GetProperties().ToDictionary(d => d.Name);
 
             for (int i = 0; i < rd.FieldCount; i++)
             {
                 if (rd.IsDBNull(i)) continue;
 
-                var filed = rd.GetName(i);
+                var field = rd.GetName(i);
 
                 PropertyInfo property;
-                if (DictOfproperties.TryGetValue(filed, out property))
+                if (properties.TryGetValue(field, out property))
                 {
                     property.SetValue(obj, rd.GetValue(i));
                 }
