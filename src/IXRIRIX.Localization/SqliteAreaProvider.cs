@@ -20,11 +20,10 @@ namespace IXRIRIX.Localization
 
         public override PhoneNumber CreateNumber(string tel, Area formattingArea = null)
         {
-            bool b;
-            var number = PrepareNumber(tel, formattingArea, out b);
+            bool valid;
+            var number = PrepareNumber(tel, formattingArea, out valid);
 
-            Area area = null;
-            area = this.FindAreaByTel(ref number, b);
+            Area area = this.FindAreaByTel(ref number, valid);
 
             if (area == null || area.Id == 0)
             {
@@ -110,7 +109,7 @@ namespace IXRIRIX.Localization
 
             if (areaResult != null)
             {
-                return areaResult?.ToArea();
+                return areaResult.ToArea();
             }
 
             return countryResult.ToArea();
